@@ -123,8 +123,8 @@ namespace downloads
             ToolTip1 = new ToolTip(components);
             Label3 = new Label();
             TextBox3 = new TextBox();
-            PictureBox2.BeginInit();
-            PictureBox1.BeginInit();
+            ((ISupportInitialize)PictureBox2).BeginInit();
+            ((ISupportInitialize)PictureBox1).BeginInit();
             SuspendLayout();
             // 
             // TextBox1
@@ -371,8 +371,8 @@ namespace downloads
             MinimumSize = new Size(560, 230);
             Name = "Form1";
             Text = "Zendevex.se Downloads";
-            PictureBox2.EndInit();
-            PictureBox1.EndInit();
+            ((ISupportInitialize)PictureBox2).EndInit();
+            ((ISupportInitialize)PictureBox1).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
