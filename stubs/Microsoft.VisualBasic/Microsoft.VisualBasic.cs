@@ -3,7 +3,6 @@
 // with Visual Basic's meaning: string positions are 1-based and 0 means not found.
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace Microsoft.VisualBasic
@@ -218,18 +217,12 @@ namespace Microsoft.VisualBasic.ApplicationServices
 {
     public class ApplicationBase
     {
-        public AssemblyInfo Info { get; } = new AssemblyInfo(Assembly.GetEntryAssembly());
+        public AssemblyInfo Info { get; } = new AssemblyInfo();
     }
 
     public class AssemblyInfo
     {
-        private readonly Assembly assembly;
-
-        public AssemblyInfo(Assembly currentAssembly)
-        {
-            assembly = currentAssembly;
-        }
-
-        public string DirectoryPath => Path.GetDirectoryName(assembly.Location);
+        // The folder that the running program was started from.
+        public string DirectoryPath => AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
     }
 }
