@@ -57,12 +57,12 @@ namespace downloads
         [Fact]
         public void Analyse_ListsDownloadsCategoriesAndSubGroupsMostFirst()
         {
-            var text = Analyse(Line("1.1.1.1", "GET /files/pack.zip"), Line("2.2.2.2", "GET /files/app.exe"),
+            var text = Analyse(Line("1.1.1.1", "GET /files/Pack.ZIP"), Line("2.2.2.2", "GET /files/app.exe"),
                 Line("3.3.3.3", "GET /files/app.exe"), Line("4.4.4.4", "GET /docs/read.pdf"));
             Assert.StartsWith("Analysing " + log + "\n", text);
-            Assert.Contains("ALL DOWNLOADS\n\n2\tapp.exe\n1\tpack.zip\n1\tread.pdf\n", text);
+            Assert.Contains("ALL DOWNLOADS\n\n2\tapp.exe\n1\tPack.ZIP\n1\tread.pdf\n", text);
             Assert.Contains("CATEGORIES\n\n2\t.exe\n1\t.zip\n1\t.pdf\n4\tTOTAL\n", text);
-            Assert.Contains("SUB GROUPS\n\n2\t.EXE\n2\tapp.exe\n\n\n1\t.ZIP\n1\tpack.zip\n\n\n1\t.PDF\n1\tread.pdf\n", text);
+            Assert.Contains("SUB GROUPS\n\n2\t.EXE\n2\tapp.exe\n\n\n1\t.ZIP\n1\tPack.ZIP\n\n\n1\t.PDF\n1\tread.pdf\n", text);
         }
 
         [Fact]
