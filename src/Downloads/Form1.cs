@@ -809,7 +809,7 @@ namespace downloads
                             lineBegin = 1;
                         }
 
-                        line = Strings.Mid(lowerText, lineBegin, checked(position - lineBegin));
+                        line = Strings.Mid(lowerText, lineBegin, checked(position - lineBegin)).TrimStart('\n');
                         if (!line.Contains("get "))
                         {
                             position = Strings.InStr(checked(position + 1), lowerText, ext);

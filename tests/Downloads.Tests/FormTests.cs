@@ -130,21 +130,21 @@ namespace downloads
         {
             string[] lines =
             {
-                Line("1.1.1.1", "GET /a.exe"), Line("2.2.2.2", "GET /a.exe"), Line("2.2.2.2", "GET /a.exe"),
-                Line("3.3.3.3", "GET /a.exe", agent: "Googlebot/2.1"), Line("4.4.4.4", "GET /a.exe", agent: "ExampleCrawler"),
-                Line("5.5.5.5", "GET /a.exe", agent: "Web Spider"), Line("6.6.6.6", "GET /a.exe", 404),
-                Line("7.7.7.7", "GET /a.exe", 503)
+                Line("1.1.1.1", "GET /a.exe"), Line("1.1.1.1", "GET /a.exe"), Line("2.2.2.2", "GET /a.exe"),
+                Line("2.2.2.2", "GET /a.exe"), Line("3.3.3.3", "GET /a.exe", agent: "Googlebot/2.1"),
+                Line("4.4.4.4", "GET /a.exe", agent: "ExampleCrawler"), Line("5.5.5.5", "GET /a.exe", agent: "Web Spider"),
+                Line("6.6.6.6", "GET /a.exe", 404), Line("7.7.7.7", "GET /a.exe", 503)
             };
             var text = Analyse(lines);
-            Assert.Contains("Ignored bot results: 3\nIgnored duplicate results: 1\nIgnored error results: 2\n" +
-                            "Removed results totally: 6\n", text);
+            Assert.Contains("Ignored bot results: 3\nIgnored duplicate results: 2\nIgnored error results: 2\n" +
+                            "Removed results totally: 7\n", text);
             Assert.Contains("ALL DOWNLOADS\n\n2\ta.exe\n", text);
             form.CheckBox1.Checked = false;
             form.CheckBox2.Checked = false;
             form.CheckBox3.Checked = false;
             text = Analyse(lines);
             Assert.DoesNotContain("Ignored", text);
-            Assert.Contains("ALL DOWNLOADS\n\n8\ta.exe\n", text);
+            Assert.Contains("ALL DOWNLOADS\n\n9\ta.exe\n", text);
         }
 
         [Fact]
