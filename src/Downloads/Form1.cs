@@ -841,7 +841,7 @@ namespace downloads
                         {
                             lineBegin = Strings.InStr(checked(position + 1), lowerText, "\n");
                             int tailStart = checked(position + Strings.Len(ext));
-                            tail = Strings.Mid(lowerText, tailStart, checked(lineBegin - tailStart - 1));
+                            tail = Strings.Mid(lowerText, tailStart, checked(lineBegin - tailStart - 1)).TrimEnd('"');
                             tailStart = Strings.InStrRev(tail, "\"");
                             if (Strings.InStr(tailStart, tail, "bot") > 0)
                             {

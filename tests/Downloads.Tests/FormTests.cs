@@ -145,6 +145,9 @@ namespace downloads
             text = Analyse(lines);
             Assert.DoesNotContain("Ignored", text);
             Assert.Contains("ALL DOWNLOADS\n\n9\ta.exe\n", text);
+            form.CheckBox1.Checked = true;
+            text = Analyse(Line("3.3.3.3", "GET /a.exe", agent: "Googlebot/2.1") + "\r");
+            Assert.Contains("Ignored bot results: 1\n", text);
         }
 
         [Fact]
