@@ -1014,8 +1014,8 @@ namespace downloads
                     for (int fileIndex = 0; fileIndex <= loopTo9; fileIndex = checked(fileIndex + 1))
                     {
                         if (filer[fileIndex].Length > extensions[extIndex].Length &&
-                            Operators.CompareString(Strings.Right(filer[fileIndex], extensions[extIndex].Length).ToLower(), extensions[extIndex],
-                                false) == 0)
+                            Operators.CompareString(Strings.Right(filer[fileIndex], extensions[extIndex].Length), extensions[extIndex],
+                                true) == 0)
                         {
                             RichTextBox1.AppendText(antal[fileIndex] + "\t" + filer[fileIndex].Trim() + "\n");
                         }
