@@ -1093,13 +1093,13 @@ namespace downloads
             find(0);
         }
 
-        public void find(int q)
+        public void find(int matchCase)
         {
             string content;
             int foundAt;
             string searchText;
             int startAt = checked(RichTextBox1.SelectionStart + 2);
-            if (q == 0)
+            if (matchCase == 0)
             {
                 content = RichTextBox1.Text.ToLower();
                 searchText = TextBox2.Text.ToLower();
