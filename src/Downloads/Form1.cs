@@ -1061,7 +1061,6 @@ namespace downloads
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
                 TextBox1.Text = "exe zip lha prg mp3 flac pdf docx rtf";
                 ProjectData.ClearProjectError();
             }
@@ -1077,7 +1076,6 @@ namespace downloads
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
                 Interaction.MsgBox("Error saving");
                 ProjectData.ClearProjectError();
             }
